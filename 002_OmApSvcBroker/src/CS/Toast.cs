@@ -63,7 +63,7 @@ namespace OmApSvcBroker.CS
         /// </summary>
         private static void ToastActivated(ToastNotification sender, object e)
         {
-            Process.Start("pelravel-mc:BurnRecovery");
+            Process.Start(new ProcessStartInfo("pelravel-mc:BurnRecovery") { UseShellExecute = true });
         }
 
         private static void ToastDismissed(ToastNotification sender, ToastDismissedEventArgs e)
