@@ -72,7 +72,6 @@ namespace OmApSvcBroker
 
         private void OnHotkey(int code)
         {
-            Cfunction.Log("Hotkey " + code);
             try
             {
                 if (code >= 0 && code <= Code_OSD_Last)
