@@ -100,7 +100,7 @@ namespace OmApSvcBroker
             }
             catch (Exception ex)
             {
-                // OverClock throws on a missing scenario key; the program keeps running.
+                // A failed action is logged; the program keeps running.
                 Cfunction.Log(ex.ToString());
             }
         }

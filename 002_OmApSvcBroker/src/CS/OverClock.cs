@@ -28,18 +28,18 @@ namespace OmApSvcBroker.CS
                 case 2:
                     switch (Mode)
                     {
-                        // Registry.GetValue returns null when the key is missing, so ToString here
-                        // throws rather than yielding the empty default.
-                        case "1": string HighGPUValue = Registry.GetValue(MainWindow.str__Scenario_registry, "High_GPU_Core", "").ToString();
-                            string HighGPUVramValue = Registry.GetValue(MainWindow.str__Scenario_registry, "High_GPU_VRAM", "").ToString();
+                        // Registry.GetValue returns null when the key is missing; that reads as the
+                        // empty default, as a missing value does.
+                        case "1": string HighGPUValue = Registry.GetValue(MainWindow.str__Scenario_registry, "High_GPU_Core", "")?.ToString() ?? "";
+                            string HighGPUVramValue = Registry.GetValue(MainWindow.str__Scenario_registry, "High_GPU_VRAM", "")?.ToString() ?? "";
                             controlGPU(HighGPUValue, HighGPUVramValue); break;
                         // Modes 2 to 4 all send zero for both core and memory; a Mode not listed
                         // sends nothing but still continues down to case 1.
                         case "2":controlGPU("0", "0");break;
                         case "3":controlGPU("0", "0");break;
                         case "4":controlGPU("0", "0");break;
-                        case "5": string UserGPUVramValue = Registry.GetValue(MainWindow.str__Scenario_registry, "User_GPU_VRAM", "").ToString();
-                            string UserGPUValue = Registry.GetValue(MainWindow.str__Scenario_registry, "User_GPU_Core", "").ToString();
+                        case "5": string UserGPUVramValue = Registry.GetValue(MainWindow.str__Scenario_registry, "User_GPU_VRAM", "")?.ToString() ?? "";
+                            string UserGPUValue = Registry.GetValue(MainWindow.str__Scenario_registry, "User_GPU_Core", "")?.ToString() ?? "";
                             controlGPU(UserGPUValue, UserGPUVramValue); break;
                     }
                     setStatus--;setOC(setStatus, Mode);break;
@@ -58,10 +58,6 @@ namespace OmApSvcBroker.CS
 
             try
             {
-                // The cache is updated before the launch, so a failed Start still counts as
-                // applied and the same pair will not be retried.
-                oldGPU_Memory_Value =MemoryOC;
-                oldGPU_OC_Value = GPUOC;
                 Process process = new Process();
                 process.StartInfo = new ProcessStartInfo()
                 {
@@ -76,6 +72,10 @@ namespace OmApSvcBroker.CS
                 // redirected output are never read.
                 process.Start();
                 process.Close();
+                // The cache is updated only once the tool has started, so a failed Start is
+                // retried with the same pair.
+                oldGPU_Memory_Value =MemoryOC;
+                oldGPU_OC_Value = GPUOC;
             }
             catch
             {
