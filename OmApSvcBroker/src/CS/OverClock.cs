@@ -11,10 +11,8 @@ namespace OmApSvcBroker.CS
     /// </summary>
     public static  class OverClock
     {
-        private static string _oldGPU_OC_Value = null;
-        private static string _oldGPU_Memory_Value = null;
-        private static string oldGPU_OC_Value { get => _oldGPU_OC_Value; set => _oldGPU_OC_Value = value; }
-        private static string oldGPU_Memory_Value { get => _oldGPU_Memory_Value; set => _oldGPU_Memory_Value = value; }
+        private static string oldGPU_OC_Value = null;
+        private static string oldGPU_Memory_Value = null;
         /// <summary>
         /// Recurses downward from setStatus: 3 falls to 2, which applies the GPU values for Mode,
         /// then to 1, which runs controlCPU, then stops at 0. For example, setStatus 3 with Mode
