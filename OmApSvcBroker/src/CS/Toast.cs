@@ -21,10 +21,9 @@ namespace OmApSvcBroker.CS
             {
                 Cfunction.Log("Popup Backup Toast.");
                 XmlDocument xml = new XmlDocument();
-                int CurrentUICultureLCID = CultureInfo.CurrentUICulture.LCID;
                 // Matches the exact UI culture LCID; any other culture, including other variants
                 // of these languages, falls back to English.
-                switch (CurrentUICultureLCID.ToString())
+                switch (CultureInfo.CurrentUICulture.LCID.ToString())
                 {
                     case "1028": xml.LoadXml(Properties.Resources.Backup_zh_tw); break; //Chinese (Traditional) 
                     case "2052": xml.LoadXml(Properties.Resources.Backup_zh_cn); break; //Chinese (Simplified) 
@@ -77,14 +76,12 @@ namespace OmApSvcBroker.CS
         /// </summary>
         public static void ShowBSMIToast(string APP_ID)
         {
-            string strBSMI_XML = "";
             if (CultureInfo.CurrentUICulture.LCID.ToString() == "1028")   //Chinese(Traditional)
             {
                 if (!string.IsNullOrEmpty(APP_ID))
                 {
-                    strBSMI_XML = Properties.Resources.BSMI_XML;
                     XmlDocument xml = new XmlDocument();
-                    xml.LoadXml(strBSMI_XML);
+                    xml.LoadXml(Properties.Resources.BSMI_XML);
 
                     try
                     {
