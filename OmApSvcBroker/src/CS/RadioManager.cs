@@ -21,7 +21,6 @@ namespace OmApSvcBroker.CS
             try
             {
                 UInt32 cRadioInstances = 0;
-                UInt32 i = 0;
                 IRadioInstanceCollection pRadioInstances;
 
                 // With zero radio instances the loop never runs and the result is 0.
@@ -37,7 +36,7 @@ namespace OmApSvcBroker.CS
                     return hr;
                 }
 
-                for (i = 0; i < cRadioInstances; ++i)
+                for (UInt32 i = 0; i < cRadioInstances; ++i)
                 {
                     IRadioInstance pRadioInstance;
 
@@ -76,7 +75,6 @@ namespace OmApSvcBroker.CS
             // exception.
             Int32 hr = 0;
             UInt32 cRadioInstances = 0;
-            UInt32 i = 0;
 
             // This default is what the caller receives when there are no radios or an early call
             // fails.
@@ -99,7 +97,7 @@ namespace OmApSvcBroker.CS
 
                 // Each iteration overwrites RadioState, so on success the result is the state of
                 // the last radio enumerated, not a combined state.
-                for (i = 0; i < cRadioInstances; ++i)
+                for (UInt32 i = 0; i < cRadioInstances; ++i)
                 {
                     IRadioInstance pRadioInstance;
 
