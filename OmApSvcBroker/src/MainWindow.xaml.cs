@@ -65,9 +65,9 @@ namespace OmApSvcBroker
         private void ChangeUI()
         {
             bool IsDark = Registry.GetValue(str__Personalize_registry, "SystemUsesLightTheme", 1) is int light && light == 0;
-            wnd_OSD.ChnageUI(IsDark);
-            wnd_OSD_Userscenario?.ChnageUI(IsDark);
-            wnd_OSD_Userscenario_ADL?.ChnageUI(IsDark);
+            wnd_OSD.ChangeUI(IsDark);
+            wnd_OSD_Userscenario?.ChangeUI(IsDark);
+            wnd_OSD_Userscenario_ADL?.ChangeUI(IsDark);
         }
 
         private void OnHotkey(int code)

@@ -137,7 +137,7 @@ namespace OmApSvcBroker.PopWindow
             sbShow.Begin();
         }
 
-        public void ChnageUI(bool IsDark)
+        public void ChangeUI(bool IsDark)
         {
             Cfunction.ChangeUI_Color(IsDark, this);
         }

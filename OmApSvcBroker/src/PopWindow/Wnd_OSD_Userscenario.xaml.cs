@@ -95,7 +95,7 @@ namespace OmApSvcBroker.PopWindow
 
             Top = wpf_y - (this.Height * 1.77);
         }
-        public void ChnageUI(bool IsDark)
+        public void ChangeUI(bool IsDark)
         {
             Cfunction.ChangeUI_Color(IsDark, this);
 
